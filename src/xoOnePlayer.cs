@@ -3569,9 +3569,9 @@ public class xoOnePlayer : MonoBehaviour
 					imageX7.SetActive (true);
 				}
 
-				if (Prov == 0 & !imageX8.activeSelf & !imageO8.activeSelf & R == 4) {
+				if (Prov == 0 & !imageX9.activeSelf & !imageO9.activeSelf & R == 4) {
 					Prov = 2;
-					imageX8.SetActive (true);
+					imageX9.SetActive (true);
 				}
 
 				if (lewel <= 1) {

@@ -93,6 +93,7 @@ public class OnePlayerTests
 
     [Theory]
     [InlineData("firstplayerX", "OXOO.XXO.", 5, "xoOnePlayer.imageO9")]
+    [InlineData("firstplayerO", "OXXXOOX..", 8, "xoOnePlayer.imageX9")]
     public async Task RandomReplyReachesTheLastFreeCell(string firstPlayer, string layout, int tap, string reply)
     {
         var scene = Game("DifficultEasy", firstPlayer);
