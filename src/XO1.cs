@@ -72,6 +72,7 @@ public partial class XO1 : MonoBehaviour
             imageO1.SetActive(true);
             xod = 1;
         }
+        Win();
     }
     public void cletka2()
     {
@@ -85,6 +86,7 @@ public partial class XO1 : MonoBehaviour
             imageO2.SetActive(true);
             xod = 1;
         }
+        Win();
     }
     public void cletka3()
     {
@@ -98,6 +100,7 @@ public partial class XO1 : MonoBehaviour
             imageO3.SetActive(true);
             xod = 1;
         }
+        Win();
     }
     public void cletka4()
     {
@@ -111,6 +114,7 @@ public partial class XO1 : MonoBehaviour
             imageO4.SetActive(true);
             xod = 1;
         }
+        Win();
     }
     public void cletka5()
     {
@@ -124,6 +128,7 @@ public partial class XO1 : MonoBehaviour
             imageO5.SetActive(true);
             xod = 1;
         }
+        Win();
     }
     public void cletka6()
     {
@@ -137,6 +142,7 @@ public partial class XO1 : MonoBehaviour
             imageO6.SetActive(true);
             xod = 1;
         }
+        Win();
     }
     public void cletka7()
     {
@@ -150,6 +156,7 @@ public partial class XO1 : MonoBehaviour
             imageO7.SetActive(true);
             xod = 1;
         }
+        Win();
     }
     public void cletka8()
     {
@@ -163,6 +170,7 @@ public partial class XO1 : MonoBehaviour
             imageO8.SetActive(true);
             xod = 1;
         }
+        Win();
     }
     public void cletka9()
     {
@@ -176,6 +184,7 @@ public partial class XO1 : MonoBehaviour
             imageO9.SetActive(true);
             xod = 1;
         }
+        Win();
     }
     /// <summary>
     /// Checks all eight lines for X, then for O. Every match runs, so two matching lines each move
