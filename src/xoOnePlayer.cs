@@ -389,7 +389,7 @@ public class xoOnePlayer : MonoBehaviour
 			// offered, lewel goes back to 3, and the loop breaks if a mark went down on either
 			// pass.
 			while (true) {
-				R = Random.Range (1, 3);
+				R = Random.Range (1, 4);
 				// lewel is a public field kept between moves, and newgame does not reset it. Where
 				// the countdown stands therefore depends on every earlier reply, including those
 				// of previous games, not only on this tap.
@@ -412,7 +412,7 @@ public class xoOnePlayer : MonoBehaviour
 				// next chance. An origlevel of 1 or less makes every pass enter this block.
 				if (lewel <= 1) {
 					lewel = origlevel;
-					R = Random.Range (4, 9);
+					R = Random.Range (4, 10);
 					if (Prov == 0 & !imageX3.activeSelf & !imageO3.activeSelf & R == 4) {
 						Prov = 2;		
 						imageO3.SetActive (true);	
@@ -636,7 +636,7 @@ public class xoOnePlayer : MonoBehaviour
 			// Same countdown loop as in the X branch: cells 2, 4 and 5 on every pass, the rest
 			// only when lewel reaches 1 or below.
 			while (true) {
-				R = Random.Range (1, 3);
+				R = Random.Range (1, 4);
 				lewel = lewel - 1;
 
 				if (Prov == 0 & !imageX2.activeSelf & !imageO2.activeSelf & R == 1) {
@@ -654,7 +654,7 @@ public class xoOnePlayer : MonoBehaviour
 				}
 				if (lewel <= 1) {
 					lewel = origlevel;
-					R = Random.Range (4, 9);
+					R = Random.Range (4, 10);
 					if (Prov == 0 & !imageX3.activeSelf & !imageO3.activeSelf & R == 4) {
 						Prov = 2;		
 						imageX3.SetActive (true);	
@@ -867,7 +867,7 @@ public class xoOnePlayer : MonoBehaviour
 			// wait for the countdown. The numbers matched against R are local to each handler and
 			// branch, not a shared code for a cell.
 			while (true) {
-				R = Random.Range (1, 4);
+				R = Random.Range (1, 5);
 				lewel = lewel - 1;
 
 				if (Prov == 0 & !imageX5.activeSelf & !imageO5.activeSelf & R == 1) {
@@ -891,7 +891,7 @@ public class xoOnePlayer : MonoBehaviour
 				}
 				if (lewel <= 1) {
 					lewel = origlevel;
-					R = Random.Range (5, 8);
+					R = Random.Range (5, 9);
 					if (Prov == 0 & !imageX2.activeSelf & !imageO2.activeSelf & R == 4) {
 						Prov = 2;		
 						imageO2.SetActive (true);
@@ -1077,7 +1077,7 @@ public class xoOnePlayer : MonoBehaviour
 			// This branch groups the cells differently from the X branch above: 1, 3, 5 and 8 on
 			// every pass, 4, 6, 7 and 9 after the countdown.
 			while (true) {
-				R = Random.Range (1, 4);
+				R = Random.Range (1, 5);
 				lewel = lewel - 1;
 
 				if (Prov == 0 & !imageX1.activeSelf & !imageO1.activeSelf & R == 1) {
@@ -1101,7 +1101,7 @@ public class xoOnePlayer : MonoBehaviour
 				}
 				if (lewel <= 1) {
 					lewel = origlevel;
-					R = Random.Range (5, 8);
+					R = Random.Range (5, 9);
 					if (Prov == 0 & !imageX4.activeSelf & !imageO4.activeSelf & R == 5) {
 						Prov = 2;		
 						imageX4.SetActive (true);
@@ -1307,7 +1307,7 @@ public class xoOnePlayer : MonoBehaviour
 			// Cells 2, 6 and 5 next to the corner on every pass; 1, 4, 7, 8 and 9 after the
 			// countdown.
 			while (true) {
-				R = Random.Range (1, 3);
+				R = Random.Range (1, 4);
 				lewel = lewel - 1;
 
 				if (Prov == 0 & !imageX2.activeSelf & !imageO2.activeSelf & R == 1) {
@@ -1325,7 +1325,7 @@ public class xoOnePlayer : MonoBehaviour
 				}
 				if (lewel <= 1) {
 					lewel = origlevel;
-					R = Random.Range (4, 8);
+					R = Random.Range (4, 9);
 					if (Prov == 0 & !imageX1.activeSelf & !imageO1.activeSelf & R == 4) {
 						Prov = 2;		
 						imageO1.SetActive (true);	
@@ -1517,7 +1517,7 @@ public class xoOnePlayer : MonoBehaviour
 			}
 
 			while (true) {
-				R = Random.Range (1, 3);
+				R = Random.Range (1, 4);
 				lewel = lewel - 1;
 
 				if (Prov == 0 & !imageX2.activeSelf & !imageO2.activeSelf & R == 1) {
@@ -1735,7 +1735,7 @@ public class xoOnePlayer : MonoBehaviour
 
 			// Cells 1, 7, 5 and 6 on every pass; 2, 3, 8 and 9 after the countdown.
 			while (true) {
-				R = Random.Range (1, 4);
+				R = Random.Range (1, 5);
 				lewel = lewel - 1;
 
 				if (Prov == 0 & !imageX1.activeSelf & !imageO1.activeSelf & R == 1) {
@@ -1759,7 +1759,7 @@ public class xoOnePlayer : MonoBehaviour
 				}
 				if (lewel <= 1) {
 					lewel = origlevel;
-					R = Random.Range (5, 8);
+					R = Random.Range (5, 9);
 					if (Prov == 0 & !imageX2.activeSelf & !imageO2.activeSelf & R == 5) {
 						Prov = 2;		
 						imageO2.SetActive (true);
@@ -1939,7 +1939,7 @@ public class xoOnePlayer : MonoBehaviour
 
 			// Same grouping as the X branch, with 6 tested before 5 among the every-pass cells.
 			while (true) {
-				R = Random.Range (1, 4);
+				R = Random.Range (1, 5);
 				lewel = lewel - 1;
 
 				if (Prov == 0 & !imageX1.activeSelf & !imageO1.activeSelf & R == 1) {
@@ -1963,7 +1963,7 @@ public class xoOnePlayer : MonoBehaviour
 				}
 				if (lewel <= 1) {
 					lewel = origlevel;
-					R = Random.Range (5, 8);
+					R = Random.Range (5, 9);
 					if (Prov == 0 & !imageX2.activeSelf & !imageO2.activeSelf & R == 5) {
 						Prov = 2;		
 						imageX2.SetActive (true);
@@ -2177,7 +2177,7 @@ public class xoOnePlayer : MonoBehaviour
 			// to that number can be taken. The loop repeats until Prov reaches 1 or more, through
 			// a placement or the board-full check below.
 			do {
-				R = Random.Range (1, 8);
+				R = Random.Range (1, 9);
 
 				if (Prov == 0 & !imageX2.activeSelf & !imageO2.activeSelf & R == 1) {
 					Prov = 2;
@@ -2275,7 +2275,7 @@ public class xoOnePlayer : MonoBehaviour
 
 			// Same draw-until-placed loop as the X branch, placing X.
 			do {
-				R = Random.Range (1, 8);
+				R = Random.Range (1, 9);
 
 				if (Prov == 0 & !imageX2.activeSelf & !imageO2.activeSelf & R == 1) {
 					Prov = 2;
@@ -2488,7 +2488,7 @@ public class xoOnePlayer : MonoBehaviour
 
 			// Cells 3, 4, 5 and 9 on every pass; 1, 2, 8 and 7 after the countdown.
 			while (true) {
-				R = Random.Range (1, 4);
+				R = Random.Range (1, 5);
 				lewel = lewel - 1;
 
 				if (Prov == 0 & !imageX3.activeSelf & !imageO3.activeSelf & R == 1) {
@@ -2512,7 +2512,7 @@ public class xoOnePlayer : MonoBehaviour
 				}
 				if (lewel <= 1) {
 					lewel = origlevel;
-					R = Random.Range (5, 8);
+					R = Random.Range (5, 9);
 					if (Prov == 0 & !imageX1.activeSelf & !imageO1.activeSelf & R == 5) {
 						Prov = 2;		
 						imageO1.SetActive (true);	
@@ -2691,7 +2691,7 @@ public class xoOnePlayer : MonoBehaviour
 			}
 
 			while (true) {
-				R = Random.Range (1, 4);
+				R = Random.Range (1, 5);
 				lewel = lewel - 1;
 
 				if (Prov == 0 & !imageX3.activeSelf & !imageO3.activeSelf & R == 1) {
@@ -2715,7 +2715,7 @@ public class xoOnePlayer : MonoBehaviour
 				}
 				if (lewel <= 1) {
 					lewel = origlevel;
-					R = Random.Range (5, 8);
+					R = Random.Range (5, 9);
 					if (Prov == 0 & !imageX1.activeSelf & !imageO1.activeSelf & R == 5) {
 						Prov = 2;		
 						imageX1.SetActive (true);	
@@ -2917,7 +2917,7 @@ public class xoOnePlayer : MonoBehaviour
 			// Cells 8, 4 and 5 next to the corner on every pass; 3, 1, 6, 2 and 9 after the
 			// countdown.
 			while (true) {
-				R = Random.Range (1, 3);
+				R = Random.Range (1, 4);
 				lewel = lewel - 1;
 
 				if (Prov == 0 & !imageX8.activeSelf & !imageO8.activeSelf & R == 1) {
@@ -2937,7 +2937,7 @@ public class xoOnePlayer : MonoBehaviour
 
 				if (lewel <= 1) {
 					lewel = origlevel;
-					R = Random.Range (4, 8);
+					R = Random.Range (4, 9);
 					if (Prov == 0 & !imageX3.activeSelf & !imageO3.activeSelf & R == 4) {
 						Prov = 2;		
 						imageO3.SetActive (true);	
@@ -3127,7 +3127,7 @@ public class xoOnePlayer : MonoBehaviour
 			}
 
 			while (true) {
-				R = Random.Range (1, 3);
+				R = Random.Range (1, 4);
 				lewel = lewel - 1;
 
 				if (Prov == 0 & !imageX8.activeSelf & !imageO8.activeSelf & R == 1) {
@@ -3147,7 +3147,7 @@ public class xoOnePlayer : MonoBehaviour
 
 				if (lewel <= 1) {
 					lewel = origlevel;
-					R = Random.Range (4, 8);
+					R = Random.Range (4, 9);
 					if (Prov == 0 & !imageX3.activeSelf & !imageO3.activeSelf & R == 4) {
 						Prov = 2;		
 						imageX3.SetActive (true);	
@@ -3346,7 +3346,7 @@ public class xoOnePlayer : MonoBehaviour
 
 			// Cells 2, 5, 7 and 9 on every pass; 1, 6, 4 and 3 after the countdown.
 			while (true) {
-				R = Random.Range (1, 4);
+				R = Random.Range (1, 5);
 				lewel = lewel - 1;
 
 				if (Prov == 0 & !imageX2.activeSelf & !imageO2.activeSelf & R == 1) {
@@ -3371,7 +3371,7 @@ public class xoOnePlayer : MonoBehaviour
 
 				if (lewel <= 1) {
 					lewel = origlevel;
-					R = Random.Range (5, 8);
+					R = Random.Range (5, 9);
 					if (Prov == 0 & !imageX1.activeSelf & !imageO1.activeSelf & R == 5) {
 						Prov = 2;		
 						imageO1.SetActive (true);	
@@ -3551,7 +3551,7 @@ public class xoOnePlayer : MonoBehaviour
 
 
 			while (true) {
-				R = Random.Range (1, 4);
+				R = Random.Range (1, 5);
 				lewel = lewel - 1;
 
 				if (Prov == 0 & !imageX2.activeSelf & !imageO2.activeSelf & R == 1) {
@@ -3576,7 +3576,7 @@ public class xoOnePlayer : MonoBehaviour
 
 				if (lewel <= 1) {
 					lewel = origlevel;
-					R = Random.Range (5, 8);
+					R = Random.Range (5, 9);
 					if (Prov == 0 & !imageX3.activeSelf & !imageO3.activeSelf & R == 5) {
 						Prov = 2;		
 						imageX3.SetActive (true);	
@@ -3778,7 +3778,7 @@ public class xoOnePlayer : MonoBehaviour
 			// Cells 6, 8 and 5 next to the corner on every pass; 3, 1, 4, 2 and 7 after the
 			// countdown.
 			while (true) {
-				R = Random.Range (1, 3);
+				R = Random.Range (1, 4);
 				lewel = lewel - 1;
 
 				if (Prov == 0 & !imageX6.activeSelf & !imageO6.activeSelf & R == 1) {
@@ -3798,7 +3798,7 @@ public class xoOnePlayer : MonoBehaviour
 
 				if (lewel <= 1) {
 					lewel = origlevel;
-					R = Random.Range (4, 8);
+					R = Random.Range (4, 9);
 					if (Prov == 0 & !imageX3.activeSelf & !imageO3.activeSelf & R == 4) {
 						Prov = 2;		
 						imageO3.SetActive (true);	
@@ -3989,7 +3989,7 @@ public class xoOnePlayer : MonoBehaviour
 
 			// This branch orders the every-pass cells as 5, 6, 8, unlike the X branch.
 			while (true) {
-				R = Random.Range (1, 3);
+				R = Random.Range (1, 4);
 				lewel = lewel - 1;
 
 				if (Prov == 0 & !imageX5.activeSelf & !imageO5.activeSelf & R == 1) {
@@ -4009,7 +4009,7 @@ public class xoOnePlayer : MonoBehaviour
 
 				if (lewel <= 1) {
 					lewel = origlevel;
-					R = Random.Range (4, 8);
+					R = Random.Range (4, 9);
 					if (Prov == 0 & !imageX3.activeSelf & !imageO3.activeSelf & R == 4) {
 						Prov = 2;		
 						imageX3.SetActive (true);	

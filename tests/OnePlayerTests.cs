@@ -92,8 +92,41 @@ public class OnePlayerTests
     }
 
     [Theory]
+    // One row for each draw in each cell's random reply, with the player as X and as O: the only
+    // free cell left is the one that the draw's highest value offers.
+    [InlineData("firstplayerX", ".XOO.XXXO", 1, "xoOnePlayer.imageO5")]
+    [InlineData("firstplayerX", ".OXXXO.XO", 1, "xoOnePlayer.imageO7")]
+    [InlineData("firstplayerO", ".OXX.OOOX", 1, "xoOnePlayer.imageX5")]
+    [InlineData("firstplayerO", ".XOOOX.OX", 1, "xoOnePlayer.imageX7")]
+    [InlineData("firstplayerX", "..XXXOOOX", 2, "xoOnePlayer.imageO1")]
+    [InlineData("firstplayerX", "O.XXXO.OX", 2, "xoOnePlayer.imageO7")]
+    [InlineData("firstplayerO", "O.XXOOO.X", 2, "xoOnePlayer.imageX8")]
+    [InlineData("firstplayerO", "O.XXOOOX.", 2, "xoOnePlayer.imageX9")]
+    [InlineData("firstplayerX", "XO.X.XOXO", 3, "xoOnePlayer.imageO5")]
+    [InlineData("firstplayerX", "XO.XXOOX.", 3, "xoOnePlayer.imageO9")]
+    [InlineData("firstplayerO", "OX.O.OXOX", 3, "xoOnePlayer.imageX5")]
+    [InlineData("firstplayerX", "XOX.X.OXO", 4, "xoOnePlayer.imageO6")]
+    [InlineData("firstplayerX", "XOX.XOOX.", 4, "xoOnePlayer.imageO9")]
+    [InlineData("firstplayerO", "OXO..OXOX", 4, "xoOnePlayer.imageX5")]
+    [InlineData("firstplayerO", "OXO.OXXO.", 4, "xoOnePlayer.imageX9")]
     [InlineData("firstplayerX", "OXOO.XXO.", 5, "xoOnePlayer.imageO9")]
+    [InlineData("firstplayerO", "XOXX.OOX.", 5, "xoOnePlayer.imageX9")]
+    [InlineData("firstplayerX", "XXOOX.XO.", 6, "xoOnePlayer.imageO9")]
+    [InlineData("firstplayerX", "XOXXO..XO", 6, "xoOnePlayer.imageO7")]
+    [InlineData("firstplayerO", "OOXXO.OX.", 6, "xoOnePlayer.imageX9")]
+    [InlineData("firstplayerO", "OXOOX..OX", 6, "xoOnePlayer.imageX7")]
+    [InlineData("firstplayerX", "XXOO.X.XO", 7, "xoOnePlayer.imageO5")]
+    [InlineData("firstplayerX", "XXOOXX.O.", 7, "xoOnePlayer.imageO9")]
+    [InlineData("firstplayerO", "OOXX.O.OX", 7, "xoOnePlayer.imageX5")]
+    [InlineData("firstplayerO", "OOXXOO.X.", 7, "xoOnePlayer.imageX9")]
+    [InlineData("firstplayerX", "XXOOOXX..", 8, "xoOnePlayer.imageO9")]
+    [InlineData("firstplayerX", "XX.OOXX.O", 8, "xoOnePlayer.imageO3")]
     [InlineData("firstplayerO", "OXXXOOX..", 8, "xoOnePlayer.imageX9")]
+    [InlineData("firstplayerO", "OOX.XOO.X", 8, "xoOnePlayer.imageX4")]
+    [InlineData("firstplayerX", "XXOO.XXO.", 9, "xoOnePlayer.imageO5")]
+    [InlineData("firstplayerX", "XOXXOO.X.", 9, "xoOnePlayer.imageO7")]
+    [InlineData("firstplayerO", "OOXXXOO..", 9, "xoOnePlayer.imageX8")]
+    [InlineData("firstplayerO", "OXOOXX.O.", 9, "xoOnePlayer.imageX7")]
     public async Task RandomReplyReachesTheLastFreeCell(string firstPlayer, string layout, int tap, string reply)
     {
         var scene = Game("DifficultEasy", firstPlayer);

@@ -22,10 +22,10 @@ namespace UnityEngine
     {
         static readonly System.Random source = new System.Random();
 
-        /// <summary>A whole number from min to max, both ends included.</summary>
+        /// <summary>A whole number from min up to max, max left out, as the engine documents.</summary>
         public static int Range(int min, int max)
         {
-            return source.Next(min, max + 1);
+            return source.Next(min, max);
         }
     }
 }
