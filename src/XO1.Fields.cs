@@ -30,5 +30,5 @@ public partial class XO1 : MonoBehaviour
     public GameObject blocclick;
     public GameObject redline1;
     // Set to 1 by a line in Win(), so that a win on the last cell is not also a draw; newgame sets it back to 0.
-    int S;
+    int lineFound;
 }

@@ -202,7 +202,7 @@ public partial class XO1 : MonoBehaviour
             WinerX.SetActive(true);
             blocclick.SetActive(true);
             redline1.SetActive(true);
-            S = 1;
+            lineFound = 1;
         }
         if (imageX4.activeSelf & imageX5.activeSelf & imageX6.activeSelf)
         {
@@ -210,7 +210,7 @@ public partial class XO1 : MonoBehaviour
             WinerX.SetActive(true);
             blocclick.SetActive(true);
             redline1.SetActive(true);
-            S = 1;
+            lineFound = 1;
         }
         if (imageX7.activeSelf & imageX8.activeSelf & imageX9.activeSelf)
         {
@@ -218,7 +218,7 @@ public partial class XO1 : MonoBehaviour
             WinerX.SetActive(true);
             blocclick.SetActive(true);
             redline1.SetActive(true);
-            S = 1;
+            lineFound = 1;
         }
         //X
         if (imageX1.activeSelf & imageX5.activeSelf & imageX9.activeSelf)
@@ -231,7 +231,7 @@ public partial class XO1 : MonoBehaviour
             WinerX.SetActive(true);
             blocclick.SetActive(true);
             redline1.SetActive(true);
-            S = 1;
+            lineFound = 1;
         }
         if (imageX3.activeSelf & imageX5.activeSelf & imageX7.activeSelf)
         {
@@ -241,7 +241,7 @@ public partial class XO1 : MonoBehaviour
             WinerX.SetActive(true);
             blocclick.SetActive(true);
             redline1.SetActive(true);
-            S = 1;
+            lineFound = 1;
         }
         //I
         if (imageX1.activeSelf & imageX4.activeSelf & imageX7.activeSelf)
@@ -253,7 +253,7 @@ public partial class XO1 : MonoBehaviour
             WinerX.SetActive(true);
             blocclick.SetActive(true);
             redline1.SetActive(true);
-            S = 1;
+            lineFound = 1;
         }
         if (imageX2.activeSelf & imageX5.activeSelf & imageX8.activeSelf)
         {
@@ -262,7 +262,7 @@ public partial class XO1 : MonoBehaviour
             WinerX.SetActive(true);
             blocclick.SetActive(true);
             redline1.SetActive(true);
-            S = 1;
+            lineFound = 1;
         }
         if (imageX3.activeSelf & imageX6.activeSelf & imageX9.activeSelf)
         {
@@ -271,7 +271,7 @@ public partial class XO1 : MonoBehaviour
             WinerX.SetActive(true);
             blocclick.SetActive(true);
             redline1.SetActive(true);
-            S = 1;
+            lineFound = 1;
         }
         //WinO
         //L
@@ -281,7 +281,7 @@ public partial class XO1 : MonoBehaviour
             WinerO.SetActive(true);
             blocclick.SetActive(true);
             redline1.SetActive(true);
-            S = 1;
+            lineFound = 1;
         }
         if (imageO4.activeSelf & imageO5.activeSelf & imageO6.activeSelf)
         {
@@ -289,7 +289,7 @@ public partial class XO1 : MonoBehaviour
             WinerO.SetActive(true);
             blocclick.SetActive(true);
             redline1.SetActive(true);
-            S = 1;
+            lineFound = 1;
         }
         if (imageO7.activeSelf & imageO8.activeSelf & imageO9.activeSelf)
         {
@@ -297,7 +297,7 @@ public partial class XO1 : MonoBehaviour
             WinerO.SetActive(true);
             blocclick.SetActive(true);
             redline1.SetActive(true);
-            S = 1;
+            lineFound = 1;
         }
         //X
         if (imageO1.activeSelf & imageO5.activeSelf & imageO9.activeSelf)
@@ -308,7 +308,7 @@ public partial class XO1 : MonoBehaviour
             WinerO.SetActive(true);
             blocclick.SetActive(true);
             redline1.SetActive(true);
-            S = 1;
+            lineFound = 1;
         }
         if (imageO3.activeSelf & imageO5.activeSelf & imageO7.activeSelf)
         {
@@ -318,7 +318,7 @@ public partial class XO1 : MonoBehaviour
             WinerO.SetActive(true);
             blocclick.SetActive(true);
             redline1.SetActive(true);
-            S = 1;
+            lineFound = 1;
         }
         //I
         if (imageO1.activeSelf & imageO4.activeSelf & imageO7.activeSelf)
@@ -328,7 +328,7 @@ public partial class XO1 : MonoBehaviour
             WinerO.SetActive(true);
             blocclick.SetActive(true);
             redline1.SetActive(true);
-            S = 1;
+            lineFound = 1;
         }
         if (imageO2.activeSelf & imageO5.activeSelf & imageO8.activeSelf)
         {
@@ -337,7 +337,7 @@ public partial class XO1 : MonoBehaviour
             WinerO.SetActive(true);
             blocclick.SetActive(true);
             redline1.SetActive(true);
-            S = 1;
+            lineFound = 1;
         }
         if (imageO3.activeSelf & imageO6.activeSelf & imageO9.activeSelf)
         {
@@ -346,11 +346,11 @@ public partial class XO1 : MonoBehaviour
             WinerO.SetActive(true);
             blocclick.SetActive(true);
             redline1.SetActive(true);
-            S = 1;
+            lineFound = 1;
         }
-        // A draw needs S at 0 and no winner, with every cell holding X or O. The checks above set
-        // S to 1, so a win on the last move is not also reported as a draw.
-        if (S == 0 & WinerX.activeSelf == false & WinerO.activeSelf == false & (imageX1.activeSelf || imageO1.activeSelf) & (imageX2.activeSelf || imageO2.activeSelf) & (imageX3.activeSelf || imageO3.activeSelf) & (imageX4.activeSelf || imageO4.activeSelf) & (imageX5.activeSelf || imageO5.activeSelf) & (imageX6.activeSelf || imageO6.activeSelf) & (imageX7.activeSelf || imageO7.activeSelf) & (imageX8.activeSelf || imageO8.activeSelf) & (imageX9.activeSelf || imageO9.activeSelf))
+        // A draw needs lineFound at 0 and no winner, with every cell holding X or O. The checks
+        // above set lineFound to 1, so a win on the last move is not also reported as a draw.
+        if (lineFound == 0 & WinerX.activeSelf == false & WinerO.activeSelf == false & (imageX1.activeSelf || imageO1.activeSelf) & (imageX2.activeSelf || imageO2.activeSelf) & (imageX3.activeSelf || imageO3.activeSelf) & (imageX4.activeSelf || imageO4.activeSelf) & (imageX5.activeSelf || imageO5.activeSelf) & (imageX6.activeSelf || imageO6.activeSelf) & (imageX7.activeSelf || imageO7.activeSelf) & (imageX8.activeSelf || imageO8.activeSelf) & (imageX9.activeSelf || imageO9.activeSelf))
         {
             // blocclick is shown on a win or draw and hidden by newgame, so it is the switch
             // between a finished and a playable board.
@@ -359,12 +359,13 @@ public partial class XO1 : MonoBehaviour
         }
     }
     /// <summary>
-    /// Resets S, hides all marks and result panels, and restores redline1's rotation, scale and
-    /// position, since Win only adds rotations and would otherwise build on the last game's angle.
+    /// Resets lineFound, hides all marks and result panels, and restores redline1's rotation,
+    /// scale and position, since Win only adds rotations and would otherwise build on the last
+    /// game's angle.
     /// </summary>
     public void newgame()
     {
-        S = 0;
+        lineFound = 0;
         imageX1.SetActive(false);
         imageX2.SetActive(false);
         imageX3.SetActive(false);

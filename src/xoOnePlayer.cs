@@ -54,7 +54,7 @@ public class xoOnePlayer : MonoBehaviour
 	/// <summary>
 	/// Set to 1 inside Win() when any line matches, and cleared at the end of the same call.
 	/// </summary>
-	float S = 0;
+	float lineFound = 0;
 	public GameObject blocclick;
 	public GameObject redline1;
 	public Sprite[] redline;
@@ -4064,9 +4064,9 @@ public class xoOnePlayer : MonoBehaviour
 			WinerX.SetActive (true); 		//обьявляем выиграл X //declare x won
 			blocclick.SetActive (true);
 			redline1.SetActive (true);
-			// S = 1 marks that some line matched during this call. This stops the draw test at the
-			// end from firing when the ninth mark also completes a line.
-			S = 1;
+			// lineFound = 1 marks that some line matched during this call. This stops the draw
+			// test at the end from firing when the ninth mark also completes a line.
+			lineFound = 1;
 		}
 
 		// Rows keep the line horizontal and only move it to the row's y: 160, 0 or -160, the same
@@ -4076,7 +4076,7 @@ public class xoOnePlayer : MonoBehaviour
 			WinerX.SetActive (true);
 			blocclick.SetActive (true);
 			redline1.SetActive (true);
-			S = 1;
+			lineFound = 1;
 		}
 
 		if (imageX7.activeSelf && imageX8.activeSelf && imageX9.activeSelf && Pwin == 0) {
@@ -4084,7 +4084,7 @@ public class xoOnePlayer : MonoBehaviour
 			WinerX.SetActive (true);
 			blocclick.SetActive (true);
 			redline1.SetActive (true);
-			S = 1;
+			lineFound = 1;
 		}
 
 		// Diagonals alone widen the line to 1.35 on x before turning it; newgame puts the scale
@@ -4100,7 +4100,7 @@ public class xoOnePlayer : MonoBehaviour
 			WinerX.SetActive (true);
 			blocclick.SetActive (true);
 			redline1.SetActive (true);
-			S = 1;
+			lineFound = 1;
 		}
 
 		if (imageX3.activeSelf && imageX5.activeSelf && imageX7.activeSelf && Pwin == 0) {
@@ -4112,7 +4112,7 @@ public class xoOnePlayer : MonoBehaviour
 			WinerX.SetActive (true);
 			blocclick.SetActive (true);
 			redline1.SetActive (true);
-			S = 1;
+			lineFound = 1;
 		}
 
 		// Columns turn the horizontal line 90 degrees to vertical and move it to the column's x:
@@ -4123,7 +4123,7 @@ public class xoOnePlayer : MonoBehaviour
 			WinerX.SetActive (true);
 			blocclick.SetActive (true);
 			redline1.SetActive (true);
-			S = 1;
+			lineFound = 1;
 		}
 
 		if (imageX2.activeSelf && imageX5.activeSelf && imageX8.activeSelf && Pwin == 0) {
@@ -4132,7 +4132,7 @@ public class xoOnePlayer : MonoBehaviour
 			WinerX.SetActive (true);
 			blocclick.SetActive (true);
 			redline1.SetActive (true);
-			S = 1;
+			lineFound = 1;
 		}
 
 		if (imageX3.activeSelf && imageX6.activeSelf && imageX9.activeSelf && Pwin == 0) {
@@ -4141,7 +4141,7 @@ public class xoOnePlayer : MonoBehaviour
 			WinerX.SetActive (true);
 			blocclick.SetActive (true);
 			redline1.SetActive (true);
-			S = 1;
+			lineFound = 1;
 		}
 
 		// O lines mirror the X lines above, with the same positions, scales and turns.
@@ -4150,7 +4150,7 @@ public class xoOnePlayer : MonoBehaviour
 			WinerO.SetActive (true);
 			blocclick.SetActive (true);
 			redline1.SetActive (true);
-			S = 1;
+			lineFound = 1;
 		}
 
 		if (imageO4.activeSelf && imageO5.activeSelf && imageO6.activeSelf && Pwin == 0) {
@@ -4158,7 +4158,7 @@ public class xoOnePlayer : MonoBehaviour
 			WinerO.SetActive (true);
 			blocclick.SetActive (true);
 			redline1.SetActive (true);
-			S = 1;
+			lineFound = 1;
 		}
 
 		if (imageO7.activeSelf && imageO8.activeSelf && imageO9.activeSelf && Pwin == 0) {
@@ -4166,7 +4166,7 @@ public class xoOnePlayer : MonoBehaviour
 			WinerO.SetActive (true);
 			blocclick.SetActive (true);
 			redline1.SetActive (true);
-			S = 1;
+			lineFound = 1;
 		}
 
 		if (imageO1.activeSelf && imageO5.activeSelf && imageO9.activeSelf && Pwin == 0) {
@@ -4176,7 +4176,7 @@ public class xoOnePlayer : MonoBehaviour
 			WinerO.SetActive (true);
 			blocclick.SetActive (true);
 			redline1.SetActive (true);
-			S = 1;
+			lineFound = 1;
 		}
 
 		if (imageO3.activeSelf && imageO5.activeSelf && imageO7.activeSelf && Pwin == 0) {
@@ -4186,7 +4186,7 @@ public class xoOnePlayer : MonoBehaviour
 			WinerO.SetActive (true);
 			blocclick.SetActive (true);
 			redline1.SetActive (true);
-			S = 1;
+			lineFound = 1;
 		}
 
 		if (imageO1.activeSelf && imageO4.activeSelf && imageO7.activeSelf && Pwin == 0) {
@@ -4195,7 +4195,7 @@ public class xoOnePlayer : MonoBehaviour
 			WinerO.SetActive (true);
 			blocclick.SetActive (true);
 			redline1.SetActive (true);
-			S = 1;
+			lineFound = 1;
 		}
 
 		if (imageO2.activeSelf && imageO5.activeSelf && imageO8.activeSelf && Pwin == 0) {
@@ -4204,7 +4204,7 @@ public class xoOnePlayer : MonoBehaviour
 			WinerO.SetActive (true);
 			blocclick.SetActive (true);
 			redline1.SetActive (true);
-			S = 1;
+			lineFound = 1;
 		}
 
 		if (imageO3.activeSelf && imageO6.activeSelf && imageO9.activeSelf && Pwin == 0) {
@@ -4213,19 +4213,19 @@ public class xoOnePlayer : MonoBehaviour
 			WinerO.SetActive (true);
 			blocclick.SetActive (true);
 			redline1.SetActive (true);
-			S = 1;
+			lineFound = 1;
 		}
 
-		// Draw test. S == 0 rules out a line found earlier in this call, and Pwin == 0 rules out a
-		// player win earlier in this tap. The rest requires every cell to hold an X or an O. Only
-		// blocclick and Draw are switched on; no line is shown.
-		if ((S == 0) && (Pwin == 0) && (imageX1.activeSelf || imageO1.activeSelf) && (imageX2.activeSelf || imageO2.activeSelf) && (imageX3.activeSelf || imageO3.activeSelf) && (imageX4.activeSelf || imageO4.activeSelf) && (imageX5.activeSelf || imageO5.activeSelf) && (imageX6.activeSelf || imageO6.activeSelf) && (imageX7.activeSelf || imageO7.activeSelf) && (imageX8.activeSelf || imageO8.activeSelf) && (imageX9.activeSelf || imageO9.activeSelf)) {
+		// Draw test. lineFound == 0 rules out a line found earlier in this call, and Pwin == 0
+		// rules out a player win earlier in this tap. The rest requires every cell to hold an X or
+		// an O. Only blocclick and Draw are switched on; no line is shown.
+		if ((lineFound == 0) && (Pwin == 0) && (imageX1.activeSelf || imageO1.activeSelf) && (imageX2.activeSelf || imageO2.activeSelf) && (imageX3.activeSelf || imageO3.activeSelf) && (imageX4.activeSelf || imageO4.activeSelf) && (imageX5.activeSelf || imageO5.activeSelf) && (imageX6.activeSelf || imageO6.activeSelf) && (imageX7.activeSelf || imageO7.activeSelf) && (imageX8.activeSelf || imageO8.activeSelf) && (imageX9.activeSelf || imageO9.activeSelf)) {
 			blocclick.SetActive (true);
 			Draw.SetActive (true);
 		}
-		// S lives only for one call. Clearing it here lets the next call's draw test start from no
-		// line found.
-		S = 0;
+		// lineFound lives only for one call. Clearing it here lets the next call's draw test start
+		// from no line found.
+		lineFound = 0;
 	}
 
 	/// <summary>
@@ -4236,8 +4236,8 @@ public class xoOnePlayer : MonoBehaviour
 	public void newgame ()
 	{ 		//очищаем поле для новой игры // clean up the field for a new the game
 
-		// Cleared here as well, although Win() already ends every call with S at 0.
-		S = 0;
+		// Cleared here as well, although Win() already ends every call with lineFound at 0.
+		lineFound = 0;
 		imageX1.SetActive (false);
 		imageX2.SetActive (false);
 		imageX3.SetActive (false);
